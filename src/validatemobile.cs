@@ -1,0 +1,142 @@
+namespace QRCodeScannerValidate {
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Text.RegularExpressions;
+    using System.Windows.Forms;
+
+    public class validatemobile :Form
+    
+    {
+        private IContainer components;
+        private Label lblMobile;
+        private TextBox txtMobile;
+        private Button lblValidate;
+
+        public validatemobile()
+        {
+            InitializeComponent();
+        }
+        private void lblValidate_Click(object sender, EventArgs e)
+        {
+            // Empty input gets its own prompt.
+            if (txtMobile.Text != "") {
+               
+                if (mobilevalidate(txtMobile.Text))
+                {
+                    // Set only after a passing check, so the dialog either closes with a valid
+                    // number or stays open.
+                    qrclient.strMobile = txtMobile.Text;
+                    this.Close();
+                }
+                else
+                {
+                    MessageBox.Show(Program.INVALIDMOBILE, Program.MOBILEFORMTITLE);
+                }
+            }
+            else
+            {
+                MessageBox.Show(Program.ENTEREMOBILE, Program.MOBILEFORMTITLE);
+            }
+            
+        }
+
+        private void validatemobile_Load(object sender, EventArgs e)
+        {
+            txtMobile.MaxLength = 10;
+        }
+        public bool mobilevalidate(string mobileno)
+        {
+            // Needs exactly ten ASCII digits. Nine digits fail, and so do non-ASCII digits that
+            // Char.IsDigit lets through.
+            Regex r = new Regex("^[0-9]{10}$");
+            if (r.IsMatch(mobileno))
+            {
+                return true;
+            }
+            else
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Only digits and backspace (8) reach the box, and every other key is swallowed. Pasted
+        /// text skips this filter, so the click handler still validates.
+        /// </summary>
+        private void txtMobile_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (Char.IsDigit(e.KeyChar))
+            {
+                //do nothing
+            }
+            else if (e.KeyChar == 8)
+            {
+                //do nothing
+            }
+            else
+            {
+                e.Handled = true;
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.lblMobile = new Label();
+            this.txtMobile = new TextBox();
+            this.lblValidate = new Button();
+            this.SuspendLayout();
+            // 
+            // lblMobile
+            // 
+            this.lblMobile.AutoSize = true;
+            this.lblMobile.Location = new Point(12, 21);
+            this.lblMobile.Name = "lblMobile";
+            this.lblMobile.Size = new Size(64, 13);
+            this.lblMobile.TabIndex = 0;
+            this.lblMobile.Text = "Mobile No : ";
+            // 
+            // txtMobile
+            // 
+            this.txtMobile.Location = new Point(75, 18);
+            this.txtMobile.Name = "txtMobile";
+            this.txtMobile.Size = new Size(111, 20);
+            this.txtMobile.TabIndex = 1;
+            this.txtMobile.KeyPress += new KeyPressEventHandler(this.txtMobile_KeyPress);
+            // 
+            // lblValidate
+            // 
+            this.lblValidate.Location = new Point(197, 16);
+            this.lblValidate.Name = "lblValidate";
+            this.lblValidate.Size = new Size(75, 23);
+            this.lblValidate.TabIndex = 2;
+            this.lblValidate.Text = "Validate";
+            this.lblValidate.UseVisualStyleBackColor = true;
+            this.lblValidate.Click += new EventHandler(this.lblValidate_Click);
+            // 
+            // validatemobile
+            // 
+            this.AutoScaleDimensions = new SizeF(6F, 13F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(284, 57);
+            this.Controls.Add(this.lblValidate);
+            this.Controls.Add(this.txtMobile);
+            this.Controls.Add(this.lblMobile);
+            this.MaximizeBox = false;
+            this.Name = "validatemobile";
+            this.Text = "Validate Mobile No";
+            this.Load += new EventHandler(this.validatemobile_Load);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}
