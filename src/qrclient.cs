@@ -1,0 +1,6 @@
+namespace QRCodeScannerValidate {
+    public static class qrclient
+    {
+        public static string strMobile;
+    }
+}
