@@ -48,6 +48,7 @@ namespace QRCodeScannerValidate {
             timer.Start();
             form.Controls["txtMobile"].Text = typed;
             ((Button)form.Controls["lblValidate"]).PerformClick();
+            timer.Dispose();
             Assert.Equal(message, text);
             Assert.Equal(Program.MOBILEFORMTITLE, title);
             Assert.False(form.IsDisposed);
