@@ -11,13 +11,13 @@ namespace QRCodeScannerValidate {
         private IContainer components;
         private Label lblMobile;
         private TextBox txtMobile;
-        private Button lblValidate;
+        private Button btnValidate;
 
         public validatemobile()
         {
             InitializeComponent();
         }
-        private void lblValidate_Click(object sender, EventArgs e)
+        private void btnValidate_Click(object sender, EventArgs e)
         {
             // Empty input gets its own prompt.
             if (txtMobile.Text != "") {
@@ -93,7 +93,7 @@ namespace QRCodeScannerValidate {
         {
             this.lblMobile = new Label();
             this.txtMobile = new TextBox();
-            this.lblValidate = new Button();
+            this.btnValidate = new Button();
             this.SuspendLayout();
             // 
             // lblMobile
@@ -113,22 +113,22 @@ namespace QRCodeScannerValidate {
             this.txtMobile.TabIndex = 1;
             this.txtMobile.KeyPress += new KeyPressEventHandler(this.txtMobile_KeyPress);
             // 
-            // lblValidate
+            // btnValidate
             // 
-            this.lblValidate.Location = new Point(197, 16);
-            this.lblValidate.Name = "lblValidate";
-            this.lblValidate.Size = new Size(75, 23);
-            this.lblValidate.TabIndex = 2;
-            this.lblValidate.Text = "Validate";
-            this.lblValidate.UseVisualStyleBackColor = true;
-            this.lblValidate.Click += new EventHandler(this.lblValidate_Click);
+            this.btnValidate.Location = new Point(197, 16);
+            this.btnValidate.Name = "btnValidate";
+            this.btnValidate.Size = new Size(75, 23);
+            this.btnValidate.TabIndex = 2;
+            this.btnValidate.Text = "Validate";
+            this.btnValidate.UseVisualStyleBackColor = true;
+            this.btnValidate.Click += new EventHandler(this.btnValidate_Click);
             // 
             // validatemobile
             // 
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(284, 57);
-            this.Controls.Add(this.lblValidate);
+            this.Controls.Add(this.btnValidate);
             this.Controls.Add(this.txtMobile);
             this.Controls.Add(this.lblMobile);
             this.MaximizeBox = false;

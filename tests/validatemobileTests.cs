@@ -18,7 +18,7 @@ namespace QRCodeScannerValidate {
         {
             var form = Shown();
             form.Controls["txtMobile"].Text = "9876543210";
-            ((Button)form.Controls["lblValidate"]).PerformClick();
+            ((Button)form.Controls["btnValidate"]).PerformClick();
             Assert.Equal("9876543210", qrclient.strMobile);
             Assert.True(form.IsDisposed);
         }
@@ -47,7 +47,7 @@ namespace QRCodeScannerValidate {
             };
             timer.Start();
             form.Controls["txtMobile"].Text = typed;
-            ((Button)form.Controls["lblValidate"]).PerformClick();
+            ((Button)form.Controls["btnValidate"]).PerformClick();
             timer.Dispose();
             Assert.Equal(message, text);
             Assert.Equal(Program.MOBILEFORMTITLE, title);
