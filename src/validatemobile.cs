@@ -49,8 +49,7 @@ namespace QRCodeScannerValidate {
         {
             // Needs exactly ten ASCII digits. Nine digits fail, and so do non-ASCII digits that
             // Char.IsDigit lets through.
-            Regex r = new Regex("^[0-9]{10}$");
-            if (r.IsMatch(mobileno))
+            if (Regex.IsMatch(mobileno, "^[0-9]{10}$"))
             {
                 return true;
             }
