@@ -69,7 +69,7 @@ namespace QRCodeScannerValidate {
             {
                 //do nothing
             }
-            else if (e.KeyChar == 8)
+            else if (e.KeyChar == (char)Keys.Back)
             {
                 //do nothing
             }
